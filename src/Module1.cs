@@ -1,0 +1,28 @@
+/*
+ * Returns value with each character XORed by key and cut to 16 bits, or null when the calling
+ * assembly differs from this one.
+ */
+using System.Linq;
+using System.Reflection;
+using System.Text;
+class Module1
+{
+	public static string SERT(string value, int key)
+	{
+		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
+		{
+			StringBuilder stringBuilder = new StringBuilder();
+			string text = value;
+			int num2 = 0;
+			while (num2 < text.Length)
+			{
+				char c = text[num2];
+				// Example: key 1 turns 'A' (65) into '@' (64).
+				stringBuilder.Append((char)(c ^ key));
+				num2++;
+			}
+			return stringBuilder.ToString();
+		}
+		return null;
+	}
+}
