@@ -99,9 +99,9 @@ public class FrmExpatriatesComAlgeria : Form
                 var targets = new List<LeadTarget>();
                 foreach (Match link in links)
                 {
-                    string id = link.Groups[1].Value, title = Clean(link.Groups[2].Value);
                     if (Session.Targets.Count >= Session.TargetLimit)
                         break;
+                    string id = link.Groups[1].Value, title = Clean(link.Groups[2].Value);
                     if (Session.ListIds.Contains(id) || title.IndexOf(Session.SearchKeyword, StringComparison.OrdinalIgnoreCase) < 0)
                         continue;
                     var target = new LeadTarget { Id = id, Title = title };
