@@ -157,7 +157,6 @@ public class FrmExpatriatesComAlgeria : Form
         finally
         {
             Session.IsProcessing = false;
-            ShowData();
         }
     }
 
