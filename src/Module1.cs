@@ -12,14 +12,13 @@ class Module1
 		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			string text = value;
-			int num2 = 0;
-			while (num2 < text.Length)
+			int index = 0;
+			while (index < value.Length)
 			{
-				char c = text[num2];
+				char c = value[index];
 				// Example: key 1 turns 'A' (65) into '@' (64).
 				stringBuilder.Append((char)(c ^ key));
-				num2++;
+				index++;
 			}
 			return stringBuilder.ToString();
 		}
