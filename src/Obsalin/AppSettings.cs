@@ -188,15 +188,15 @@ public class AppSettings
     {
         Username = string.Empty;
         Password = string.Empty;
-        PhoneFormat = global::Module1.SERT("", 1086230120);
-        FilterPhoneInitial = global::Module1.SERT("＆／＇／\uff00", 1717632820);
-        IsSaveOnlyHasPhone = 0 != 0;
+        PhoneFormat = Module1.SERT("", 1086230120);
+        FilterPhoneInitial = Module1.SERT("＆／＇／\uff00", 1717632820);
+        IsSaveOnlyHasPhone = false;
         IntervalListMin = 1;
         IntervalListMax = 5;
         IntervalNextPageMin = 1;
         IntervalNextPageMax = 5;
         IntervalDetailMin = 1;
         IntervalDetailMax = 5;
-        FilterUrls = global::Module1.SERT("", 99264411);
+        FilterUrls = Module1.SERT("", 99264411);
     }
 }
