@@ -3,7 +3,6 @@
  * and a template form that receives it, and Start, Stop and ResetCount forward to the working
  * form.
  */
-using Obsalin;
 using System.Threading.Tasks;
 
 namespace Obsalin;
